@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1
             base.Dispose(disposing);
         }
 
-        #region Windows Drag and Drop Designer
+        #region Windows Form Designer generated code
 
         /// <summary>
         /// Required method for Designer support - do not modify
