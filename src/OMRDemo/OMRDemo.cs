@@ -37,7 +37,7 @@ namespace OMRDemo
 				                                          ref int SignatureStrokeAreaPixel,
 				                                          ref int SignaturePrePrintedCharactersCount,
 				                                          ref int SignaturePrePrintedLinePixel,
-				                                          ref int SingatureNoisePixel
+				                                          ref int SignatureNoisePixel
                                                          );
     }
 
